@@ -1,0 +1,4 @@
+test:
+	dotnet test tests/GsmConfigurator.Tests
+
+.PHONY: test
