@@ -268,7 +268,7 @@ namespace GsmConfigurator
                 config.Topic += (char)0x00;
 
                 byte[] serverHostBytes = Utils.AsciiToBytes(config.ServerHost, 35);
-                byte[] serverPortBytes = Utils.AsciiToBytes(config.ServerPort.ToString(), 2);
+                byte[] serverPortBytes = Utils.AsciiToBytes(config.ServerPort.ToString(), 6);
                 byte[] loginBytes = Utils.AsciiToBytes(config.Login, 50);
                 byte[] passwordBytes = Utils.AsciiToBytes(config.Password, 25);
                 byte[] emailSrcBytes = Utils.AsciiToBytes(config.EmailSource, 50);
@@ -276,7 +276,7 @@ namespace GsmConfigurator
                 byte[] topicBytes = Utils.AsciiToBytes(config.Topic, 35);
 
                 // Field order here is the wire order. If every conversion returns its requested
-                // size, the packet is 1 + 35 + 2 + 50 + 25 + 50 + 50 + 35 = 248 bytes.
+                // size, the packet is 1 + 35 + 6 + 50 + 25 + 50 + 50 + 35 = 252 bytes.
                 byte[] packet = new byte[1 + serverHostBytes.Length + serverPortBytes.Length + 
                     loginBytes.Length + passwordBytes.Length + emailSrcBytes.Length + emailDstBytes.Length + topicBytes.Length];
                 int offset = 0;
@@ -312,8 +312,8 @@ namespace GsmConfigurator
             try
             {
                 serialPort.Write(packet, 0, packet.Length);
-                // ReadData takes only what is already buffered, so this pause gives the device
-                // time to start its reply.
+                // This pause gives the device time to start its reply; ReadData waits up to
+                // SERIAL_TIMEOUT_READ in all, and until the reply stops coming.
                 Thread.Sleep(50);
                 result = ReadData(ref serialPort, packet[0]);
             }
@@ -338,7 +338,15 @@ namespace GsmConfigurator
             {
                 timeoutCounter++;
                 if (timeoutCounter >= 10) { throw new Exception("Нет ответа на команду"); }
+                Thread.Sleep(Program.SERIAL_TIMEOUT_READ / 10);
             }
+            // Ответ может приходить частями: ждем, пока байты перестанут поступать
+            do
+            {
+                length = port.BytesToRead;
+                Thread.Sleep(Program.SERIAL_TIMEOUT_READ / 10);
+            }
+            while (port.BytesToRead > length);
             if (port.BytesToRead > 0)
             {
                 length = port.BytesToRead;

@@ -1,5 +1,6 @@
 using System;
 using System.IO.Ports;
+using System.Threading;
 using Xunit;
 
 namespace GsmConfigurator.Tests
@@ -24,9 +25,14 @@ namespace GsmConfigurator.Tests
         }
 
         [Fact]
-        public void SendRequestReturnsTheEchoedAnswerAndThrowsWithoutOne()
+        public void SendRequestWaitsForTheEchoedAnswerAndThrowsWithoutOne()
         {
             Assert.Equal(new byte[] { 0x01, Serial.CODE_ACCEPT }, Serial.SendRequest(ref port, new byte[] { 0x01 }));
+            // The last two bytes of the PIN, and so the module's answer, come 150 ms late.
+            Thread late = new Thread(() => { Thread.Sleep(150); port.Write("34"); });
+            late.Start();
+            Assert.Equal(new byte[] { 0x22, Serial.CODE_ACCEPT }, Serial.SendRequest(ref port, new byte[] { 0x22, (byte)'1', (byte)'2' }));
+            late.Join();
             Assert.ThrowsAny<Exception>(() => Serial.SendRequest(ref port, new byte[] { 0x7F }));
         }
 

@@ -47,7 +47,7 @@ namespace GsmConfigurator.Tests
             Configuration account = new Configuration("test")
             {
                 ServerHost = "smtp.example.org",
-                ServerPort = 25,
+                ServerPort = 587,
                 Login = "",
                 Password = "secret",
                 EmailSource = "module@example.org",
@@ -56,7 +56,7 @@ namespace GsmConfigurator.Tests
             };
             Assert.True(Serial.SetAccount(ref port, account));
             Configuration read = Serial.GetAccount(ref port);
-            Assert.Equal(new object[] { "smtp.example.org", (ushort)25, "", "secret", "module@example.org", "owner@example.org", "report" },
+            Assert.Equal(new object[] { "smtp.example.org", (ushort)587, "", "secret", "module@example.org", "owner@example.org", "report" },
                 new object[] { read.ServerHost, read.ServerPort, read.Login, read.Password, read.EmailSource, read.EmailDest, read.Topic });
         }
     }
