@@ -53,8 +53,8 @@ namespace GsmConfigurator
                     PortName = portName,
                     BaudRate = 230400,
                     DataBits = 8,
-                    ReadTimeout = (int)Program.SERIAL_TIMEOUT_READ,
-                    WriteTimeout = (int)Program.SERIAL_TIMEOUT_WRITE,
+                    ReadTimeout = Program.SERIAL_TIMEOUT_READ,
+                    WriteTimeout = Program.SERIAL_TIMEOUT_WRITE,
                     Parity = Parity.None,
                     StopBits = StopBits.One,
                 };
